@@ -7,14 +7,11 @@ public class JobTests
     [Fact]
     public void OnlyThePlayerCollectsACoin()
     {
-        var game = new GameObject().AddComponent<GameController>();
-        game.coinsound = new GameObject().AddComponent<AudioSource>();
-        game.gameObject.SendMessage("Awake");
-        var coin = new GameObject().AddComponent<CoinRotater>().gameObject;
-        coin.SendMessage("Start");
+        var (game, coins, _, player) = Scenes.Level();
+        var coin = coins[0].gameObject;
         coin.SendMessage("OnTriggerEnter", new Collider());
         True(coin && !game.coinsound.isPlaying && game.coin == 0);
-        coin.SendMessage("OnTriggerEnter", new Collider { tag = "Player" });
+        coin.SendMessage("OnTriggerEnter", player);
         True(!coin && game.coinsound.isPlaying && game.coin == 1);
     }
 }
