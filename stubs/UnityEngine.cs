@@ -82,8 +82,6 @@ namespace UnityEngine.UI
     public class Button : Component { public bool interactable = true; }
 }
 
-namespace UnityEngine.SocialPlatforms { }
-
 namespace UnityEngine.Advertisements
 {
     public static class Advertisement
