@@ -1,10 +1,10 @@
 using UnityEngine;
 
 public class CoinRotater : MonoBehaviour {
-    AudioSource Ad;
+    AudioSource coinsound;
     // Use this for initialization
     void Start () {
-        Ad = GameController.instance.coinsound;
+        coinsound = GameController.instance.coinsound;
      }
 	
 	// Update is called once per frame
@@ -18,7 +18,7 @@ public class CoinRotater : MonoBehaviour {
         print("Enter");
         if (other.tag == "Player")
         {
-            Ad.Play();
+            coinsound.Play();
             GameController.instance.coin++;
             Destroy(gameObject);
         }
